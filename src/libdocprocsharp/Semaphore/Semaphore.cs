@@ -15,25 +15,25 @@ namespace libdocprocsharp.Semaphore
 {
 	public class Semaphore
 	{
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern IntPtr sem_open (string name, OpenFlags oflag, FilePermissions mode, uint value);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern int sem_close (IntPtr handle);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl)]
 		private static extern int sem_post (IntPtr handle);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl)]
 		private static extern int sem_wait (IntPtr handle);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern int sem_timedwait (IntPtr handle, ref Timespec spec);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl)]
 		private static extern int sem_unlink (string name);
 
-		[DllImport ("rt", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport ("librt.so.1", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 		private static extern int clock_gettime (int clock, out Timespec spec);
 
 		public IntPtr handle = IntPtr.Zero;
@@ -98,9 +98,8 @@ namespace libdocprocsharp.Semaphore
 
 			bool retBool = (sem_timedwait (handle, ref timeout) == 0);
 
-			// A failed wait returns false only when the last error is zero; any other error
-			// throws.
-			if (!retBool && Marshal.GetLastWin32Error () != 0) {
+			// A failed wait returns false only when it timed out; any other error throws.
+			if (!retBool && Marshal.GetLastWin32Error () != (int) Errno.ETIMEDOUT) {
 				throw new UnixIOException ();
 			}
 
@@ -165,7 +164,7 @@ namespace libdocprocsharp.Semaphore
 				sem_close (ret);
 			}
 			else {
-				if (Marshal.GetLastWin32Error () != 0) {
+				if (Marshal.GetLastWin32Error () != (int) Errno.ENOENT) {
 					throw new UnixIOException ();
 				}
 			}
